@@ -1,0 +1,9 @@
+namespace BelvaNor.Web
+{
+    public partial class Test
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::System.Web.UI.WebControls.Label lbltest;
+    }
+}
