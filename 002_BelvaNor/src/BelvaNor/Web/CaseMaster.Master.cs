@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using BelvaNor.Business;
 using BelvaNor.DTO;
-using BelvaNor.Web.CaseDocumentation;
 using BelvaNor.Web;
 namespace BelvaNor.Web
 {

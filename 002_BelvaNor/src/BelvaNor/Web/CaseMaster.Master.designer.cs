@@ -8,10 +8,10 @@ namespace BelvaNor.Web
 
         protected global::System.Web.UI.HtmlControls.HtmlForm Form1;
 
-        protected global::BelvaNor.Web.CaseDocumentation.controls.header header;
+        protected global::BelvaNor.Web.controls.header header;
 
         protected global::System.Web.UI.WebControls.ContentPlaceHolder MainContent;
 
-        protected global::BelvaNor.Web.CaseDocumentation.controls.footer footer;
+        protected global::BelvaNor.Web.controls.footer footer;
     }
 }

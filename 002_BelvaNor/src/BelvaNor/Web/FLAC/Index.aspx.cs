@@ -22,9 +22,8 @@ namespace BelvaNor.Web.FLAC
             {
                 LoadFLACProfileHealthNSaftey();
                 LoadFLACProfileDeath();
-                // The shelter-without-problems grid is never loaded here, so it stays empty until
-                // a paging event binds it.
                 LoadFLACProfileShelterWithProblems();              
+                LoadFLACProfileShelterWithoutProblems();
                 LoadFLACProfileJailed();
                 LoadFLACProfileOutOfContact();
                 LoadFLACProfileContractIssue();
@@ -157,8 +156,7 @@ namespace BelvaNor.Web.FLAC
         }
         protected void gvFLACShelterWithoutProblem_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
-            // Paging here binds the grid even though it was never bound at first load, and without
-            // any access check.
+            // Paging here binds the grid without any access check.
             gvFLACShelterWithoutProblem.DataSource = FLACShelterProfileBO.GetCustom("shelter-without-problems");
             gvFLACShelterWithoutProblem.PageIndex = e.NewPageIndex;
             gvFLACShelterWithoutProblem.DataBind();
