@@ -199,6 +199,43 @@ namespace BelvaNor.Business
         }
 
         /// <summary>
+        /// Inserts a record, then each child row that is not null, stamped with the record's new key
+        /// in its column linkColumn. Returns the record's key.
+        /// </summary>
+        public static int InsertWithChildren(object record, string linkColumn, params object[] children)
+        {
+            int id = Insert(record);
+            foreach (object child in children.Where(c => c != null))
+            {
+                child.GetType().GetProperty(linkColumn).SetValue(child, id, null);
+                Insert(child);
+            }
+            return id;
+        }
+
+        /// <summary>
+        /// Updates a record by its key, keeping the columns named in keep, and each child row that is
+        /// not null by its own key, keeping its link to the record. A child with no key yet is
+        /// inserted with that link.
+        /// </summary>
+        public static void UpdateWithChildren(object record, string[] keep, string linkColumn, params object[] children)
+        {
+            Update(record, keep);
+            int id = Convert.ToInt32(record.GetType().GetProperty(linkColumn).GetValue(record, null));
+            foreach (object child in children.Where(c => c != null))
+            {
+                var key = Columns(child.GetType()).First(c => c.Key.IsPrimaryKey);
+                if (Convert.ToInt32(key.Value.GetValue(child, null)) == 0)
+                {
+                    child.GetType().GetProperty(linkColumn).SetValue(child, id, null);
+                    Insert(child);
+                }
+                else
+                    Update(child, linkColumn);
+            }
+        }
+
+        /// <summary>
         /// Reads the first row of T's table that matches the condition (for example "FLACProfileID = @p0"),
         /// or an empty T when there is none.
         /// </summary>

@@ -5,10 +5,55 @@ namespace BelvaNor.Business
 {
     public static class FLACProfileBO
     {
+        /// <summary>What an edit page does not send, so an update keeps it as stored.</summary>
+        private static readonly string[] keptOnUpdate = { "CreatedBy", "CaseTemplate" };
+
         /// <summary>The cases of one case type (the CaseTemplate key), newest first, for the case index.</summary>
         public static DataView GetCustom(string caseTemplate)
         {
             return DataAccess.GetDataView("SELECT p.FLACProfileID, p.CaseNumber, p.FullName, p.Gender, c.CountryName FROM tbl_FLAC_profiles p LEFT JOIN tbl_countries c ON c.CountryID = p.DestinationCountryID WHERE p.CaseTemplate = @p0 ORDER BY p.FLACProfileID DESC", caseTemplate);
+        }
+
+        public static FLACProfiles GetFLACProfile(int FLACProfileID)
+        {
+            return DataAccess.GetByKey<FLACProfiles>(FLACProfileID);
+        }
+
+        public static FLACRecruitmentProcess GetFLACRecruitmentProcess(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACRecruitmentProcess>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        public static FLACEmploymentInformation GetFLACEmploymentInformation(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACEmploymentInformation>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        public static FLACClientBehalf GetFLACClientBehalf(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACClientBehalf>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        public static FLACIncidentInformation GetFLACIncidentInformation(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACIncidentInformation>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        public static FLACStepsTaken GetFLACStepsTaken(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACStepsTaken>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        /// <summary>Saves a new case: the profile, then each child row with the new profile id.</summary>
+        private static void InsertCase(FLACProfiles profile, params object[] children)
+        {
+            DataAccess.InsertWithChildren(profile, "FLACProfileID", children);
+        }
+
+        /// <summary>Saves a changed case: each row by its own key, keeping what the edit page does not send.</summary>
+        private static void UpdateCase(FLACProfiles profile, params object[] children)
+        {
+            DataAccess.UpdateWithChildren(profile, keptOnUpdate, "FLACProfileID", children);
         }
     }
 }
