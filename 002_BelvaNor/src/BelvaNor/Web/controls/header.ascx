@@ -1,4 +1,13 @@
 <%@ Control Language="C#" AutoEventWireup="true" CodeBehind="header.ascx.cs" Inherits="BelvaNor.Web.controls.header" %>
 <div class="header">
     <a href="/FLAC/Index.aspx">FLAC cases</a>
+    <a href="/FLAC/Reports/CaseNatureReport.aspx">Nature of cases</a>
+    <a href="/FLAC/Reports/CasteDisagregationReport.aspx">Caste disaggregation</a>
+    <a href="/FLAC/Reports/LegalStatusMigrantsReport.aspx">Legal status of migrants</a>
+    <a href="/FLAC/Reports/SummaryReport.aspx">Summary</a>
+    <a href="/FLAC/Reports/Ixvitec/CasteDisagregationReport.aspx">Shelter caste disaggregation</a>
+    <a href="/FLAC/Reports/Ixvitec/SummaryReport1.aspx">Shelter summary 1</a>
+    <a href="/FLAC/Reports/Ixvitec/SummaryReport2.aspx">Shelter summary 2</a>
+    <a href="/FLAC/Reports/Ixvitec/Summary3.aspx">Shelter summary 3</a>
+    <a href="/FLAC/Reports/Ixvitec/SummaryReport4.aspx">Shelter summary 4</a>
 </div>

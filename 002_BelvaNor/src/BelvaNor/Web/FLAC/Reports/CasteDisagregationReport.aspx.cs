@@ -7,16 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-using BelvaNor.Web.Library.Utilty;
-using BelvaNor.Web.Library.Core;
-using BelvaNor.Web.Library.Authentication;
-
 using BelvaNor.Business;
-
-using BelvaNor.Modal.Utility;
-using BelvaNor.Modal.DTO;
-using BelvaNor.Modal.Modal;
-
 
 namespace BelvaNor.Web.FLAC.Reports
 {

@@ -3,16 +3,7 @@ using System.Data;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
-using BelvaNor.Web.Library.Utilty;
-using BelvaNor.Web.Library.Core;
-using BelvaNor.Web.Library.Authentication;
-
 using BelvaNor.Business;
-
-using BelvaNor.Modal.Utility;
-using BelvaNor.Modal.DTO;
-using BelvaNor.Modal.Modal;
-
 
 namespace BelvaNor.Web.FLAC.Reports
 {

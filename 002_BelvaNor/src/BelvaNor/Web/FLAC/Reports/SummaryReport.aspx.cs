@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using BelvaNor.Business;
-using System.Data.SqlClient;
 using BelvaNor.DTO;
 
 namespace BelvaNor.Web.FLAC.Reports

@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data;
 using BelvaNor.Business;
-using System.Data.SqlClient;
 using BelvaNor.DTO;
 namespace BelvaNor.Web.FLAC.Reports.Ixvitec
 {
