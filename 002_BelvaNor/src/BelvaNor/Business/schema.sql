@@ -770,3 +770,40 @@ CREATE TABLE tbl_contract_received_locations (
     ContractReceivedLocationID INTEGER PRIMARY KEY,
     ContractReceivedLocationDesc VARCHAR
 );
+
+CREATE TABLE tbl_TRN_training_events (
+    EventID INTEGER PRIMARY KEY,
+    TrainingAgency VARCHAR,
+    TradeName VARCHAR,
+    Batch VARCHAR,
+    StartDate DATETIME,
+    EndDate DATETIME
+);
+
+CREATE TABLE tbl_TRN_trainees (
+    TraineeID INTEGER PRIMARY KEY,
+    EventID INTEGER,
+    Name VARCHAR,
+    Gender VARCHAR,
+    EthnicityCategory VARCHAR,
+    DistrictID INTEGER,
+    VDCID INTEGER,
+    WardNumber VARCHAR
+);
+
+CREATE TABLE tbl_TRN_employment (
+    EmploymentID INTEGER PRIMARY KEY,
+    TraineeID INTEGER,
+    EmploymentType VARCHAR,
+    Organization VARCHAR,
+    CountryID INTEGER,
+    DepartureDate DATETIME,
+    Currency VARCHAR,
+    EmploymentStatus VARCHAR
+);
+
+CREATE TABLE tbl_TRN_checklist (
+    CheckListID INTEGER PRIMARY KEY,
+    TraineeID INTEGER,
+    Checklist VARCHAR
+);

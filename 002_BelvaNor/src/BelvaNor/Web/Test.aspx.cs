@@ -5,11 +5,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Text;
 using BelvaNor.Business;
-using CommonFunct = BelvaNor.Business.CommonFunctions;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 
 
 namespace BelvaNor.Web
@@ -188,7 +185,7 @@ wsSheet1.Cells["L" + row.ToString()].Value = "M";
 
             wsSheet1 = ExcelPkg.Workbook.Worksheets.Add("Means of referrel");
 
-            wsSheet1.Cells["A1"].Value = "Total Visitors";
+            wsSheet1.Cells["A1"].Value = "Means of referrel";
             
             wsSheet1.Cells[1, 1, 1,9].Merge = true;
             wsSheet1.Cells[1, 1, 1, 9].Style.Font.Bold = true;
