@@ -10,4 +10,8 @@
     <a href="/FLAC/Reports/Ixvitec/SummaryReport2.aspx">Shelter summary 2</a>
     <a href="/FLAC/Reports/Ixvitec/Summary3.aspx">Shelter summary 3</a>
     <a href="/FLAC/Reports/Ixvitec/SummaryReport4.aspx">Shelter summary 4</a>
+    <a href="/MasterData/GovCeilings/Index.aspx">Government ceilings</a>
+    <a href="/MasterData/Castes/Test.aspx">Castes</a>
+    <a href="/Training/TrnReport/EmploymentByEvent.aspx">Employment by event</a>
+    <a href="/Test.aspx">Test workbook</a>
 </div>
