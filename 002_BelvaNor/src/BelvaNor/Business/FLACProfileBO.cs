@@ -142,9 +142,9 @@ namespace BelvaNor.Business
         /// Cases documented (1) or undocumented (0) in Nepal ("Nepal") or in the destination country
         /// ("Destination"), per case type, men, women and in all.
         /// </summary>
-        public static DataView GetLegalStatusOfMigrantsReport(int documented, string where)
+        public static DataView GetLegalStatusOfMigrantsReport(int documented, string place)
         {
-            string status = where == "Nepal" ? "NepalMigrationStatus" : "DestinationMigrationStatus";
+            string status = place == "Nepal" ? "NepalMigrationStatus" : "DestinationMigrationStatus";
             return DataAccess.GetDataView("SELECT CaseTemplate, COALESCE(SUM(Gender = 'Male'), 0) AS Male, COALESCE(SUM(Gender = 'Female'), 0) AS Female, COUNT(*) AS Total "
                 + "FROM tbl_FLAC_profiles WHERE FLACProfileID IN (SELECT FLACProfileID FROM tbl_FLAC_employment_information WHERE " + status + " = @p0) "
                 + "GROUP BY CaseTemplate ORDER BY CaseTemplate", documented);
