@@ -107,7 +107,7 @@
         </asp:GridView>
     </ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="pnlFLPAS" runat="server">
-        <h2>Free legal and paralegal service</h2>
+        <h2 id="free-legal-and-paralegal-service">Free legal and paralegal service</h2>
         <a href="FLAPS/Add.aspx">Add</a>
         <asp:UpdatePanel ID="UpdatePanel8" runat="server"><ContentTemplate>
             <asp:GridView ID="gvFLAPS" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="10" OnPageIndexChanging="gvFLAPS_PageIndexChanging" OnRowCommand="gvFLAPS_RowCommand">

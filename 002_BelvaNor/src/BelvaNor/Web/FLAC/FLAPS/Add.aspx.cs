@@ -482,6 +482,7 @@ namespace BelvaNor.Web.FLAC.FLAPS
             // details, destination opponent, remedies, then the FET, SC, FEPB and ECMF
             // proceedings.
             FLAC_FLPC_ProfileBO.InsertFLAC_FLPS_Profile(profile, MapFLAC_FLPS_VictimDetails(), MapFLAC_FLPS_CaseDetails(), MapFLAC_FLPS_DestOpponentDetails(),MapFLAC_FLPS_Remedies(), MapFLAC_FLPS_CaseFET(),MapFLAC_FLPS_CaseSC(),MapFLAC_FLPS_CaseFEPB(), MapFLAC_FLPS_CaseECMF());
+            Response.Redirect("~/FLAC/Index.aspx#free-legal-and-paralegal-service");
         }
     }
 }

@@ -3,9 +3,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using BelvaNor.DTO;
-using BelvaNor.Utility;
-using System.Data.OleDb;
-using System.Web.Services;
 
 
 namespace BelvaNor.Web.FLAC.FLAPS

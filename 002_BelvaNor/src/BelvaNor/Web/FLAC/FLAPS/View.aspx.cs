@@ -8,7 +8,7 @@ namespace BelvaNor.Web.FLAC.FLAPS
     /// <summary>
     /// Placeholder page: Page_Load does nothing, so only the markup renders.
     /// </summary>
-    public class View : System.Web.UI.Page
+    public partial class View : System.Web.UI.Page
     {
         protected void Page_Load(object sender, EventArgs e)
         {
