@@ -14,6 +14,7 @@ port=${2:?usage: bash start.sh web|sync PORT}
 [ -f "$site/bin/$([ "$1" = web ] && echo BelvaNor.Web || echo Sync).dll" ] || { echo "not built: run dotnet build BelvaNor.slnx first" >&2; exit 1; }
 fcgi=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
 run=$(mktemp -d "/tmp/belvanor-$1-$port.XXXXXX")
+chmod 711 "$run"  # nginx workers run unprivileged and buffer large request bodies below it
 mkdir -p "$run/temp"
 cat > "$run/nginx.conf" <<CONF
 daemon off;

@@ -55,5 +55,60 @@ namespace BelvaNor.Business
         {
             DataAccess.UpdateWithChildren(profile, keptOnUpdate, "FLACProfileID", children);
         }
+
+        public static void InsertFLACProfileDeath(FLACProfiles profile, FLACRecruitmentProcess recruitmentProcess, FLACEmploymentInformation employmentInformation, FLACDeathIncidentInformation incidentInformation, FLACDeathClientBehalf clientBehalf, FLACDeathStepsTaken stepsTaken, FLACDeathCompensation compensation)
+        {
+            InsertCase(profile, recruitmentProcess, employmentInformation, incidentInformation, clientBehalf, stepsTaken, compensation);
+        }
+
+        public static void UpdateFLACProfileDeath(FLACProfiles profile, FLACRecruitmentProcess recruitmentProcess, FLACEmploymentInformation employmentInformation, FLACDeathIncidentInformation incidentInformation, FLACDeathClientBehalf clientBehalf, FLACDeathStepsTaken stepsTaken, FLACDeathCompensation compensation)
+        {
+            UpdateCase(profile, recruitmentProcess, employmentInformation, incidentInformation, clientBehalf, stepsTaken, compensation);
+        }
+
+        public static FLACDeathIncidentInformation GetFLACDeathIncidentInformation(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACDeathIncidentInformation>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        public static FLACDeathClientBehalf GetFLACDeathClientBehalf(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACDeathClientBehalf>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        public static FLACDeathStepsTaken GetFLACDeathStepsTaken(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACDeathStepsTaken>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        public static FLACDeathCompensation GetFLACDeathCompensation(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACDeathCompensation>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        public static void InsertFLACProfileOutOfContact(FLACProfiles profile, FLACRecruitmentProcess recruitmentProcess, FLACEmploymentInformation employmentInformation, FLACClientBehalf clientBehalf, FLACOutOfContactCaseDetails caseDetails, FLACStepsTaken stepsTaken)
+        {
+            InsertCase(profile, recruitmentProcess, employmentInformation, clientBehalf, caseDetails, stepsTaken);
+        }
+
+        public static void UpdateFLACProfileOutOfContact(FLACProfiles profile, FLACRecruitmentProcess recruitmentProcess, FLACEmploymentInformation employmentInformation, FLACClientBehalf clientBehalf, FLACOutOfContactCaseDetails caseDetails, FLACStepsTaken stepsTaken)
+        {
+            UpdateCase(profile, recruitmentProcess, employmentInformation, clientBehalf, caseDetails, stepsTaken);
+        }
+
+        public static FLACOutOfContactCaseDetails GetFLACOutOfContactCaseDetails(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACOutOfContactCaseDetails>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        public static void InsertFLACProfileContractIssue(FLACProfiles profile, FLACRecruitmentProcess recruitmentProcess, FLACEmploymentInformation employmentInformation, FLACClientBehalf clientBehalf, FLACIncidentInformation incidentInformation, FLACStepsTaken stepsTaken)
+        {
+            InsertCase(profile, recruitmentProcess, employmentInformation, clientBehalf, incidentInformation, stepsTaken);
+        }
+
+        public static void UpdateFLACProfileContractIssue(FLACProfiles profile, FLACRecruitmentProcess recruitmentProcess, FLACEmploymentInformation employmentInformation, FLACClientBehalf clientBehalf, FLACIncidentInformation incidentInformation, FLACStepsTaken stepsTaken)
+        {
+            UpdateCase(profile, recruitmentProcess, employmentInformation, clientBehalf, incidentInformation, stepsTaken);
+        }
     }
 }

@@ -149,7 +149,11 @@ namespace BelvaNor.Web.FLAC.ContractIssue
             ddlPredepartureCost.SelectedValue = flacrp.PreDepartureCostRangeID.ToString();
             ddlContractReceivedLocation.SelectedValue = flacrp.ContractReceivedLocationID.ToString();
 
-            if (flacrp.ReceiptTaken == 1)
+            if (flacrp.ReceiptTaken == 2)
+            {
+                rbReceiptTakenNotAvailable.Checked = true;
+            }
+            else if (flacrp.ReceiptTaken == 1)
             {
                 rbReceiptTakenYes.Checked = true;
             }
@@ -455,7 +459,7 @@ namespace BelvaNor.Web.FLAC.ContractIssue
 
             if (rbReceiptTakenNotAvailable.Checked)
             {
-                FLAC.ReceiptTaken = 1;
+                FLAC.ReceiptTaken = 2;
             }
             else
             {

@@ -394,6 +394,7 @@ namespace BelvaNor.Web.FLAC.Death
             FLACProfiles flacprofile = MapFLACProfile();
             // Records the current user as creator; the profile mapper leaves CreatedBy unset.
             flacprofile.CreatedBy = UserAuthentication.GetUserId(Page);
+            flacprofile.CaseTemplate = "death";
 
             FLACProfileBO.InsertFLACProfileDeath(flacprofile
                 , MapFLACRecruitmentProcess()

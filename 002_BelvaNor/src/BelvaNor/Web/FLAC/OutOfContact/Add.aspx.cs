@@ -365,7 +365,7 @@ namespace BelvaNor.Web.FLAC.OutOfContact
                 MapFLACClientBehalf(),
                 MapFLACOutOfContactCaseDetails(),
                 MapFLACStepsTaken());
-            Response.Redirect("~/FLAC/Index.aspx#jailed");
+            Response.Redirect("~/FLAC/Index.aspx#out-of-contact");
         }
     }
 }

@@ -5,7 +5,7 @@ namespace BelvaNor.Web.FLAC.OutOfContact
     /// <summary>
     /// Page with an empty load handler; it renders only its markup.
     /// </summary>
-    public class View : System.Web.UI.Page
+    public partial class View : System.Web.UI.Page
     {
         #region  Event
 
