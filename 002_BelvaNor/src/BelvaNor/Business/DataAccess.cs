@@ -262,5 +262,15 @@ namespace BelvaNor.Business
         {
             return Get<T>(ColumnName(Columns(typeof(T)).First(c => c.Key.IsPrimaryKey)) + " = @p0", id);
         }
+
+        /// <summary>
+        /// The keys of T's rows in order, of those matching where when it is given (put into the
+        /// WHERE clause as it is).
+        /// </summary>
+        public static DataView GetKeys<T>(string where = null)
+        {
+            string key = ColumnName(Columns(typeof(T)).First(c => c.Key.IsPrimaryKey));
+            return GetDataView("SELECT " + key + " FROM " + TableName(typeof(T)) + (where == null ? "" : " WHERE " + where) + " ORDER BY " + key);
+        }
     }
 }

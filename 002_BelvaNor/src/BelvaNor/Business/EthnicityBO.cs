@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using BelvaNor.DTO;
 
 namespace BelvaNor.Business
 {
@@ -24,6 +25,26 @@ namespace BelvaNor.Business
             foreach (DataRowView row in DataAccess.GetDataView("SELECT GeoBasedEthnicityID FROM tbl_ethnicity_valid_regions WHERE EthnicityID = @p0", ethnicityID))
                 regions.Add((int)row["GeoBasedEthnicityID"]);
             return regions;
+        }
+
+        public static DataView GetEthnicityIDForSync()
+        {
+            return DataAccess.GetKeys<Ethnicity>();
+        }
+
+        public static Ethnicity GetEthnicity(int ethnicityID)
+        {
+            return DataAccess.GetByKey<Ethnicity>(ethnicityID);
+        }
+
+        public static void UpdateEthnicity(Ethnicity ethnicity)
+        {
+            DataAccess.Update(ethnicity);
+        }
+
+        public static void InsertEthnicity(Ethnicity ethnicity)
+        {
+            DataAccess.Insert(ethnicity);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Data;
+using BelvaNor.DTO;
 
 namespace BelvaNor.Business
 {
@@ -8,6 +9,26 @@ namespace BelvaNor.Business
         public static DataView GetAll(bool includeTextSelect)
         {
             return DataAccess.WithSelect(DataAccess.GetDataView("SELECT MaritalStatusID, MaritalStatusDesc FROM tbl_marital_status ORDER BY MaritalStatusID"), includeTextSelect, "MaritalStatusID", "MaritalStatusDesc");
+        }
+
+        public static DataView GetMaritalStatusIDForSync()
+        {
+            return DataAccess.GetKeys<MaritalStatus>();
+        }
+
+        public static MaritalStatus GetMaritalStatus(int maritalStatusID)
+        {
+            return DataAccess.GetByKey<MaritalStatus>(maritalStatusID);
+        }
+
+        public static void UpdateMaritalStatus(MaritalStatus maritalStatus)
+        {
+            DataAccess.Update(maritalStatus);
+        }
+
+        public static void InsertmaritalStatus(MaritalStatus maritalStatus)
+        {
+            DataAccess.Insert(maritalStatus);
         }
     }
 }

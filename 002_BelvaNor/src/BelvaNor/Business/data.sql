@@ -38,3 +38,9 @@ INSERT INTO tbl_departure_routes (DepartureRouteID, DepartureRouteName) VALUES
 
 INSERT INTO tbl_contract_received_locations (ContractReceivedLocationID, ContractReceivedLocationDesc) VALUES
     (1, 'Nepal'), (2, 'Destination country'), (3, 'Not received');
+
+INSERT INTO tbl_evidence_types (EvidenceTypeID, EvidenceTypeDesc, Status) VALUES
+    (1, 'Passport', 1), (2, 'Contract', 1), (3, 'Visa', 1), (4, 'Medical report', 1), (5, 'Receipt', 1);
+
+INSERT INTO tbl_family_members (FamilyMemberID, FamilyMemberName) VALUES
+    (1, 'Father'), (2, 'Mother'), (3, 'Spouse'), (4, 'Son'), (5, 'Daughter'), (6, 'Brother'), (7, 'Sister');

@@ -770,3 +770,121 @@ CREATE TABLE tbl_contract_received_locations (
     ContractReceivedLocationID INTEGER PRIMARY KEY,
     ContractReceivedLocationDesc VARCHAR
 );
+
+-- Tables the Sync service keeps in step with its clients.
+CREATE TABLE tbl_additional_followup_info (
+    AdditionalFollowUpInfoID INTEGER PRIMARY KEY,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_age_groups (
+    AgeGroupID INTEGER PRIMARY KEY,
+    AgeGroupDesc VARCHAR,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_BelvaNor_organizations (
+    BelvaNorOrganizationID INTEGER PRIMARY KEY,
+    BelvaNorOrganizationName VARCHAR,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_BelvaNor_profiles (
+    BelvaNorProfileID INTEGER PRIMARY KEY,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_case_referred (
+    CaseReferredID INTEGER PRIMARY KEY,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_decision_status (
+    DecisionStatusID INTEGER PRIMARY KEY,
+    DecisionStatusDesc VARCHAR,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_followup_per_services (
+    FollowUpPerServiceID INTEGER PRIMARY KEY,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_foreign_employment_status (
+    ForeignEmploymentStatusID INTEGER PRIMARY KEY,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_ic_knowledges (
+    ICKnowledgeID INTEGER PRIMARY KEY,
+    ICKnowledgeDesc VARCHAR,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_ic_recommendations (
+    ICRecommendationID INTEGER PRIMARY KEY,
+    ICRecommendationDesc VARCHAR,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_job_offer_sources (
+    JobOfferSourceID INTEGER PRIMARY KEY,
+    JobOfferSourceDesc VARCHAR,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_job_offered_types (
+    JobOfferedTypeID INTEGER PRIMARY KEY,
+    JobOfferedTypeDesc VARCHAR,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_other_followup_per_service (
+    OtherFollowUpPerServiceID INTEGER PRIMARY KEY,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_passport_status (
+    PassportStatusID INTEGER PRIMARY KEY,
+    PassportStatusDesc VARCHAR,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_previous_fe_experiences (
+    ForeignEmploymentExperienceID INTEGER PRIMARY KEY,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_services_provided (
+    ServiceProvidedID INTEGER PRIMARY KEY,
+    ServiceProvidedDesc VARCHAR,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_services_provided_per_BelvaNor (
+    ServiceProvidedPerSaMIID INTEGER PRIMARY KEY,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);
+
+CREATE TABLE tbl_TRN_recruitment_list (
+    RecruitmentID INTEGER PRIMARY KEY,
+    CreatedBy INTEGER,
+    UpdatedBy INTEGER
+);

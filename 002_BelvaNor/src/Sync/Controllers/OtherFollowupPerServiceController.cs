@@ -39,7 +39,7 @@ namespace Sync.Controllers
             if (OtherFollowupPerService.GUID > 0)
             {
                 OtherFollowupPerService.SyncStatus = 1;
-                OtherFollowupPerService.ServiceProvidedPerSaMIID = OtherFollowupPerService.GUID;
+                OtherFollowupPerService.OtherFollowUpPerServiceID = OtherFollowupPerService.GUID;
                 OtherFollowupPerServiceBO.UpdateOtherFollowUp(OtherFollowupPerService);
                 return OtherFollowupPerService;
             }
@@ -47,7 +47,7 @@ namespace Sync.Controllers
             {
                 OtherFollowupPerService.SyncStatus = 1;
                 int res = OtherFollowupPerServiceBO.InsertOtherFollowUp(OtherFollowupPerService);
-                OtherFollowupPerService.ServiceProvidedPerSaMIID = res;
+                OtherFollowupPerService.OtherFollowUpPerServiceID = res;
                 return OtherFollowupPerService;
             }
         }
