@@ -8,4 +8,8 @@
     <a href="/MasterData/ICKnowledge/Index.aspx">IC knowledge</a>
     <a href="/MasterData/ICRecommendation/Index.aspx">IC recommendations</a>
     <a href="/MasterData/JobOfferSource/Index.aspx">Job offer sources</a>
+    <a href="/MasterData/GovCeilings/Index.aspx">Government ceilings</a>
+    <a href="/MasterData/Castes/Test.aspx">Castes</a>
+    <a href="/Training/TrnReport/EmploymentByEvent.aspx">Employment by event</a>
+    <a href="/Test.aspx">Test workbook</a>
 </div>
