@@ -44,6 +44,24 @@ namespace BelvaNor.Business
             return DataAccess.Get<FLACStepsTaken>("FLACProfileID = @p0", FLACProfileID);
         }
 
+        public static FLACMedicalCompensationInformation GetFLACMedicalCompensationInformation(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACMedicalCompensationInformation>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        /// <summary>Saves a new health-and-safety or jailed case; jailed passes no medical compensation.</summary>
+        public static void InsertFLACProfile(FLACProfiles profile, FLACRecruitmentProcess recruitmentProcess, FLACEmploymentInformation employmentInformation,
+            FLACClientBehalf clientBehalf, FLACIncidentInformation incidentInformation, FLACMedicalCompensationInformation medicalCompensationInformation, FLACStepsTaken stepsTaken)
+        {
+            InsertCase(profile, recruitmentProcess, employmentInformation, clientBehalf, incidentInformation, medicalCompensationInformation, stepsTaken);
+        }
+
+        public static void UpdateFLACProfile(FLACProfiles profile, FLACRecruitmentProcess recruitmentProcess, FLACEmploymentInformation employmentInformation,
+            FLACClientBehalf clientBehalf, FLACIncidentInformation incidentInformation, FLACMedicalCompensationInformation medicalCompensationInformation, FLACStepsTaken stepsTaken)
+        {
+            UpdateCase(profile, recruitmentProcess, employmentInformation, clientBehalf, incidentInformation, medicalCompensationInformation, stepsTaken);
+        }
+
         /// <summary>Saves a new case: the profile, then each child row with the new profile id.</summary>
         private static void InsertCase(FLACProfiles profile, params object[] children)
         {

@@ -269,6 +269,7 @@ namespace BelvaNor.Web.FLAC.Jailed
             incidentInformation.SituationCircumstancesBeforeIncident = txtSituationCircumstancesBeforeIncident.Text;
             incidentInformation.NameAddressJailDeportationCenter = txtNameAddressJailDeportationCenter.Text;
             incidentInformation.JDBodyNumber = txtJDBodyNumber.Text;
+            incidentInformation.JailedDeportationCenterSince = txtJailedDeportationCenterSince.Text;
             incidentInformation.JDSeekingSupportFor = txtJDSeekingSupportFor.Text;
             return incidentInformation;
         }

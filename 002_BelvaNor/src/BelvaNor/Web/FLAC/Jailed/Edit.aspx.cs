@@ -9,7 +9,7 @@ using System.Web.UI.WebControls;
 
 namespace BelvaNor.Web.FLAC.Jailed
 {
-    public class Edit : System.Web.UI.Page
+    public partial class Edit : System.Web.UI.Page
     {
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -224,6 +224,7 @@ namespace BelvaNor.Web.FLAC.Jailed
             this.txtSituationCircumstancesBeforeIncident.Text = FLACIncidentInformation.SituationCircumstancesBeforeIncident;
             this.txtNameAddressJailDeportationCenter.Text = FLACIncidentInformation.NameAddressJailDeportationCenter;
             this.txtJDBodyNumber.Text = FLACIncidentInformation.JDBodyNumber;
+            this.txtJailedDeportationCenterSince.Text = FLACIncidentInformation.JailedDeportationCenterSince;
             this.txtJDSeekingSupportFor.Text = FLACIncidentInformation.JDSeekingSupportFor;
         }
 
@@ -450,6 +451,7 @@ namespace BelvaNor.Web.FLAC.Jailed
                 SituationCircumstancesBeforeIncident = this.txtSituationCircumstancesBeforeIncident.Text,
                 NameAddressJailDeportationCenter = this.txtNameAddressJailDeportationCenter.Text,
                 JDBodyNumber = this.txtJDBodyNumber.Text,
+                JailedDeportationCenterSince = this.txtJailedDeportationCenterSince.Text,
                 JDSeekingSupportFor = this.txtJDSeekingSupportFor.Text
             };
         }
@@ -503,114 +505,5 @@ namespace BelvaNor.Web.FLAC.Jailed
 
             Response.Redirect("~/FLAC/Index.aspx#jailed");
         }
-
-        protected ScriptManager ScriptManager1;
-        protected UpdatePanel UpdatePanelAdd;
-        protected TextBox txtCaseNumber;
-        protected DropDownList ddlDestinationCountry;
-        protected DropDownList ddlCaseType;
-        protected TextBox txtNoMaleGroup;
-        protected TextBox txtNoFemaleGroup;
-        protected TextBox txtNoOtherGroup;
-        protected TextBox txtFullName;
-        protected TextBox txtAge;
-        protected DropDownList ddlGender;
-        protected TextBox txtAddress;
-        protected TextBox txtContactNumber;
-        protected DropDownList ddlDistrict;
-        protected DropDownList ddlVDC;
-        protected TextBox txtWardNo;
-        protected TextBox txtPassportNumber;
-        protected TextBox txtCitizenshipNumber;
-        protected DropDownList ddlMaritalStatus;
-        protected DropDownList ddlEducationStatus;
-        protected DropDownList ddlEthnicity;
-        protected RadioButtonList rbValidRegions;
-        protected DropDownList ddlRecruitmentProcessType;
-        protected TextBox txtAgencyDetails;
-        protected TextBox txtAgentName;
-        protected TextBox txtAgentContactNumber;
-        protected DropDownList ddlPredepartureCost;
-        protected TextBox txtDepartureDate;
-        protected DropDownList ddlDepartureRoute;
-        protected TextBox txtDepartureRouteOther;
-        protected TextBox txtCompanyName;
-        protected TextBox txtComapnyAddress;
-        protected TextBox txtCompanyPhoneNumber;
-        protected TextBox txtCompanyFaxNumber;
-        protected RadioButton rbWEIndoor;
-        protected RadioButton rbWEOutdoor;
-        protected RadioButton rbWESemi;
-        protected RadioButton rbContractSignedDestinationCountryYes;
-        protected RadioButton rbContractSignedDestinationCountryNo;
-        protected TextBox txtHowContractDifferentFromSigned;
-        protected RadioButton rbContractSignedNepalYes;
-        protected RadioButton rbContractSignedNepalNo;
-        protected RadioButton rbCopyOfContractSignedDestYes;
-        protected RadioButton rbCopyOfContractSignedDestNo;
-        protected TextBox txtNepalJobPosition;
-        protected TextBox txtNepalBasicWages;
-        protected TextBox txtNepalOvertimeWages;
-        protected TextBox txtNepalBasicWorkingHours;
-        protected TextBox txtNepalRestWorkingHours;
-        protected TextBox txtNepalWorkingDaysPerWeek;
-        protected TextBox txtNepalTotalMonthlySalary;
-        protected TextBox txtDestinationJobPosition;
-        protected TextBox txtDestinationBasicWages;
-        protected TextBox txtDestinationOvertimeWages;
-        protected TextBox txtDestinationBasicWorkingHours;
-        protected TextBox txtDestinationRestWorkingHours;
-        protected TextBox txtDestinationWorkingDaysPerWeek;
-        protected TextBox txtDestinationTotalMonthlySalary;
-        protected DropDownList ddlPaymentMode;
-        protected TextBox txtPaymentModeOther;
-        protected RadioButton rbMigrationNepalDocumented;
-        protected RadioButton rbMigrationNepalUnDocumented;
-        protected RadioButton rbMigrationDestinationDocumented;
-        protected RadioButton rbMigrationDestinationUnDocumented;
-        protected RadioButton rbDestInsuranceYes;
-        protected RadioButton rbDestInsuranceNo;
-        protected TextBox txtDestInsuranceCompany;
-        protected TextBox txtDestInsuranceIssuedDate;
-        protected TextBox txtDestInsuranceDuration;
-        protected TextBox txtNameBehalfVictim;
-        protected TextBox txtAddressBehalfVictim;
-        protected TextBox txtPhoneBehalfVictim;
-        protected TextBox txtRelationBehalfVictim;
-        protected TextBox txtCaseReceivedDate;
-        protected DropDownList ddlFromWhereCaseReffered;
-        protected TextBox txtDateOfIncident;
-        protected TextBox txtCountryOfIncident;
-        protected TextBox txtPlaceOfIncident;
-        protected DropDownList ddlNatureOfCases;
-        protected TextBox txtProblemFacedDetails;
-        protected TextBox txtIncidentDetails;
-        protected TextBox txtSituationCircumstancesBeforeIncident;
-        protected TextBox txtNameAddressJailDeportationCenter;
-        protected TextBox txtJDBodyNumber;
-        protected TextBox txtJailedDeportationCenterSince;
-        protected TextBox txtJDSeekingSupportFor;
-        protected DropDownList ddlWhoReferredCase;
-        protected TextBox txtWhoReferredCaseOther;
-        protected DropDownList ddlContactedOrganization;
-        protected TextBox txtOtherSupportReactionDetail;
-        protected TextBox txtICCSuportDetail;
-        protected TextBox txtWithEmbassy;
-        protected TextBox txtWithAgentRecruitmentAgent;
-        protected TextBox txtWithFEPB;
-        protected TextBox txtWithNRN;
-        protected TextBox txtWithConsular;
-        protected TextBox txtWithPNCC;
-        protected TextBox txtWithICC;
-        protected TextBox txtWithOthers;
-        protected DropDownList ddlCaseStatus;
-        protected TextBox txtFinalResult;
-        protected Button btnSave;
-        protected HiddenField hfFLACProfileID;
-        protected HiddenField hfRecruitmentProcessID;
-        protected HiddenField hfEmploymentInformationID;
-        protected HiddenField hfFLACClientBehalfID;
-        protected HiddenField hfFLACIncidentInformationID;
-        protected HiddenField hfFLACStepsTakenID;
     }
 }
