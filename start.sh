@@ -15,6 +15,7 @@ port=${2:?usage: bash start.sh web|sync PORT}
 fcgi=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
 run=$(mktemp -d "/tmp/belvanor-$1-$port.XXXXXX")
 mkdir -p "$run/temp"
+chmod 755 "$run"  # nginx workers (nobody when started as root) keep large request bodies under it
 cat > "$run/nginx.conf" <<CONF
 daemon off;
 worker_processes 1;
