@@ -10,7 +10,6 @@ using System.Xml.Linq;
 using System.Data.SqlClient;
 using BelvaNor.Business;
 using BelvaNor.DTO;
-using System.Web.Services;
 namespace BelvaNor.Web.FLAC.ShelterWithProblems
 {
     public partial class Edit : System.Web.UI.Page

@@ -13,84 +13,8 @@ using BelvaNor.Web;
 
 namespace BelvaNor.Web.FLAC.ShelterWithoutProblems
 {
-    public class Add : System.Web.UI.Page
+    public partial class Add : System.Web.UI.Page
     {
-        protected ScriptManager ScriptManager1;
-        protected UpdatePanel UpdatePanelAdd;
-        protected TextBox txtFamilyName;
-        protected TextBox txtFirstName;
-        protected DropDownList ddlDistrict;
-        protected DropDownList ddlVDC;
-        protected TextBox txtWardNo;
-        protected TextBox txtPhoneNumber;
-        protected TextBox txtPassportNumber;
-        protected TextBox txtCitizenshipNumber;
-        protected DropDownList ddlGender;
-        protected TextBox txtDateOfBirth;
-        protected DropDownList ddlEthnicity;
-        protected RadioButtonList rbValidRegions;
-        protected TextBox txtAge;
-        protected RadioButton rbHaveLabourApporvalYes;
-        protected TextBox txtLabourApprovalNumber;
-        protected RadioButton rbHaveLabourApporvalUndocumented;
-        protected RadioButton rbHaveLabourApporvalNotTaken;
-        protected DropDownList ddlEducationStatus;
-        protected DropDownList ddlMaritalStatus;
-        protected TextBox txtFamilyEconomyStatus;
-        protected TextBox txtShelterStayReason;
-        protected TextBox txtPreDepartureCosts;
-        protected DropDownList ddlRecruitmentProcessIndividual;
-        protected TextBox txtRecruitmentProcessInstitutional;
-        protected DropDownList ddlSignContractOption;
-        protected RadioButton rbContractInNepaliYes;
-        protected RadioButton rbContractInNepaliNo;
-        protected TextBox txtNoOfDaysBeforeDeparture;
-        protected DropDownList ddlRouteOfTravel;
-        protected RadioButton rbStatusAtDepartureDocumented;
-        protected RadioButton rbStatusAtDepartureUnDocumented;
-        protected DropDownList ddlDestinationCountry;
-        protected TextBox txtCountryStayDuration;
-        protected RadioButton rbStatusHadPassportYes;
-        protected RadioButton rbStatusHadPassportNo;
-        protected TextBox txtTotalYearsSpent;
-        protected DropDownList ddlSignedContractDest;
-        protected RadioButton rbForcedSignContractYes;
-        protected TextBox txtForceSignContractDetail;
-        protected RadioButton rbForcedSignContractNo;
-        protected RadioButton rbPersonUnderstoodContractYes;
-        protected RadioButton rbPersonUnderstoodContractNo;
-        protected RadioButton rbPersonReactAnotherContractSayNothing;
-        protected RadioButton rbPersonReactAnotherContractAsked;
-        protected TextBox txtAskedQuestionDetails;
-        protected RadioButton rbHaveContractCopyNo;
-        protected RadioButton rbHaveContractCopyYes;
-        protected TextBox txtCopyOfContractDetails;
-        protected TextBox txtDaysBeforeDepartureReceivedContract;
-        protected RadioButton rbJobDifferentFromPromisedYes;
-        protected RadioButton rbJobDifferentFromPromisedNo;
-        protected RadioButton rbDifferentSalaryFromToldNo;
-        protected RadioButton rbDifferentSalaryFromToldYes;
-        protected TextBox txtSalaryDifference;
-        protected RadioButton rbSalaryPaidRegularlyYes;
-        protected RadioButton rbSalaryPaidRegularlyNo;
-        protected TextBox txtSalaryReceived_LastPaidTime;
-        protected TextBox txtSalaryNotPaidDetails;
-        protected TextBox txtWorkingHoursPerDay;
-        protected DropDownList ddlTimeOffOption;
-        protected RadioButton rbAllowedToContactFamilyYes;
-        protected RadioButton rbAllowedToContactFamilyNo;
-        protected RadioButton rbHaveSeparateRoomYes;
-        protected RadioButton rbHaveSeparateRoomNo;
-        protected RadioButton rbAllowedRetrunToNepalYes;
-        protected RadioButton rbAllowedRetrunToNepalNo;
-        protected TextBox txtLeaveTheEmployerDetails;
-        protected TextBox txtEmployerReact;
-        protected TextBox txtCaseReceivedDate;
-        protected TextBox txtWhereCaseReferred;
-        protected TextBox txtDaysStayAtShelter;
-        protected TextBox txtOtherDetails;
-        protected Button btnSave;
-
         /// <summary>
         /// Indexes of region options to hide. The field is recreated with each page instance, so it
         /// only ever holds indexes gathered during the current request.
