@@ -25,7 +25,7 @@
     Email ID victim <asp:TextBox ID="txtEmailIDVictim" runat="server" /><br />
     Case identification number <asp:TextBox ID="txtCaseIdentificationNumber" runat="server" /><br />
     Victim case received date <asp:TextBox ID="txtVictimCaseReceivedDate" runat="server" /><br />
-    Legal status <asp:RadioButton ID="rbLegalStatusDocumented" runat="server" GroupName="LegalStatus" Text="Documented" /> <asp:RadioButton ID="rbLegalStatusUndocumented" runat="server" GroupName="LegalStatus" Checked="true" Text="Undocumented" /><br />
+    Legal status <asp:RadioButton ID="rbLegalStatusDocumented" runat="server" GroupName="LegalStatus" Text="Documented" /> <asp:RadioButton ID="rbLegalStatusUndocumented" runat="server" GroupName="LegalStatus" Text="Undocumented" /><br />
     Departure date <asp:TextBox ID="txtDepartureDate" runat="server" /><br />
     Departure route <asp:DropDownList ID="ddlDepartureRoute" runat="server"><asp:ListItem>Direct from Nepal</asp:ListItem><asp:ListItem>Through India</asp:ListItem><asp:ListItem>Other</asp:ListItem></asp:DropDownList><br />
     Departure route other <asp:TextBox ID="txtDepartureRouteOther" runat="server" /><br />
