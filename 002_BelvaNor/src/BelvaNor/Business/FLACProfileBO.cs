@@ -45,6 +45,24 @@ namespace BelvaNor.Business
             return DataAccess.Get<FLACStepsTaken>("FLACProfileID = @p0", FLACProfileID);
         }
 
+        public static FLACMedicalCompensationInformation GetFLACMedicalCompensationInformation(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACMedicalCompensationInformation>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        /// <summary>Saves a new health-and-safety or jailed case; jailed passes no medical compensation.</summary>
+        public static void InsertFLACProfile(FLACProfiles profile, FLACRecruitmentProcess recruitmentProcess, FLACEmploymentInformation employmentInformation,
+            FLACClientBehalf clientBehalf, FLACIncidentInformation incidentInformation, FLACMedicalCompensationInformation medicalCompensationInformation, FLACStepsTaken stepsTaken)
+        {
+            InsertCase(profile, recruitmentProcess, employmentInformation, clientBehalf, incidentInformation, medicalCompensationInformation, stepsTaken);
+        }
+
+        public static void UpdateFLACProfile(FLACProfiles profile, FLACRecruitmentProcess recruitmentProcess, FLACEmploymentInformation employmentInformation,
+            FLACClientBehalf clientBehalf, FLACIncidentInformation incidentInformation, FLACMedicalCompensationInformation medicalCompensationInformation, FLACStepsTaken stepsTaken)
+        {
+            UpdateCase(profile, recruitmentProcess, employmentInformation, clientBehalf, incidentInformation, medicalCompensationInformation, stepsTaken);
+        }
+
         /// <summary>Saves a new case: the profile, then each child row with the new profile id.</summary>
         private static void InsertCase(FLACProfiles profile, params object[] children)
         {
@@ -55,6 +73,61 @@ namespace BelvaNor.Business
         private static void UpdateCase(FLACProfiles profile, params object[] children)
         {
             DataAccess.UpdateWithChildren(profile, keptOnUpdate, "FLACProfileID", children);
+        }
+
+        public static void InsertFLACProfileDeath(FLACProfiles profile, FLACRecruitmentProcess recruitmentProcess, FLACEmploymentInformation employmentInformation, FLACDeathIncidentInformation incidentInformation, FLACDeathClientBehalf clientBehalf, FLACDeathStepsTaken stepsTaken, FLACDeathCompensation compensation)
+        {
+            InsertCase(profile, recruitmentProcess, employmentInformation, incidentInformation, clientBehalf, stepsTaken, compensation);
+        }
+
+        public static void UpdateFLACProfileDeath(FLACProfiles profile, FLACRecruitmentProcess recruitmentProcess, FLACEmploymentInformation employmentInformation, FLACDeathIncidentInformation incidentInformation, FLACDeathClientBehalf clientBehalf, FLACDeathStepsTaken stepsTaken, FLACDeathCompensation compensation)
+        {
+            UpdateCase(profile, recruitmentProcess, employmentInformation, incidentInformation, clientBehalf, stepsTaken, compensation);
+        }
+
+        public static FLACDeathIncidentInformation GetFLACDeathIncidentInformation(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACDeathIncidentInformation>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        public static FLACDeathClientBehalf GetFLACDeathClientBehalf(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACDeathClientBehalf>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        public static FLACDeathStepsTaken GetFLACDeathStepsTaken(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACDeathStepsTaken>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        public static FLACDeathCompensation GetFLACDeathCompensation(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACDeathCompensation>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        public static void InsertFLACProfileOutOfContact(FLACProfiles profile, FLACRecruitmentProcess recruitmentProcess, FLACEmploymentInformation employmentInformation, FLACClientBehalf clientBehalf, FLACOutOfContactCaseDetails caseDetails, FLACStepsTaken stepsTaken)
+        {
+            InsertCase(profile, recruitmentProcess, employmentInformation, clientBehalf, caseDetails, stepsTaken);
+        }
+
+        public static void UpdateFLACProfileOutOfContact(FLACProfiles profile, FLACRecruitmentProcess recruitmentProcess, FLACEmploymentInformation employmentInformation, FLACClientBehalf clientBehalf, FLACOutOfContactCaseDetails caseDetails, FLACStepsTaken stepsTaken)
+        {
+            UpdateCase(profile, recruitmentProcess, employmentInformation, clientBehalf, caseDetails, stepsTaken);
+        }
+
+        public static FLACOutOfContactCaseDetails GetFLACOutOfContactCaseDetails(int FLACProfileID)
+        {
+            return DataAccess.Get<FLACOutOfContactCaseDetails>("FLACProfileID = @p0", FLACProfileID);
+        }
+
+        public static void InsertFLACProfileContractIssue(FLACProfiles profile, FLACRecruitmentProcess recruitmentProcess, FLACEmploymentInformation employmentInformation, FLACClientBehalf clientBehalf, FLACIncidentInformation incidentInformation, FLACStepsTaken stepsTaken)
+        {
+            InsertCase(profile, recruitmentProcess, employmentInformation, clientBehalf, incidentInformation, stepsTaken);
+        }
+
+        public static void UpdateFLACProfileContractIssue(FLACProfiles profile, FLACRecruitmentProcess recruitmentProcess, FLACEmploymentInformation employmentInformation, FLACClientBehalf clientBehalf, FLACIncidentInformation incidentInformation, FLACStepsTaken stepsTaken)
+        {
+            UpdateCase(profile, recruitmentProcess, employmentInformation, clientBehalf, incidentInformation, stepsTaken);
         }
 
         /// <summary>
