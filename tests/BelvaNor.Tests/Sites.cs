@@ -10,6 +10,8 @@ namespace BelvaNor.Tests;
 public sealed class Site : IDisposable
 {
     private readonly Process process;
+    /// <summary>The site's own temp folder, where ASP.NET compiles its pages: two sites of one folder must not share it.</summary>
+    private readonly string tempFolder = Directory.CreateTempSubdirectory("belvanor-site-").FullName;
     public string BaseUrl { get; }
 
     public Site(string kind, string databaseFile)
@@ -23,6 +25,7 @@ public sealed class Site : IDisposable
             RedirectStandardError = true,
         };
         start.Environment["BELVANOR_DB"] = databaseFile;
+        start.Environment["TMPDIR"] = tempFolder;
         process = Process.Start(start);
         process.OutputDataReceived += (_, _) => { };
         process.ErrorDataReceived += (_, _) => { };
@@ -60,6 +63,7 @@ public sealed class Site : IDisposable
             Process.Start("kill", $"-TERM {process.Id}")!.WaitForExit();
             if (!process.WaitForExit(10000)) process.Kill(true);
         }
+        Directory.Delete(tempFolder, true);
     }
 }
 
