@@ -20,6 +20,6 @@ namespace BelvaNor.DTO
 		public string FollowUpDesc { get; set; }
 		
 		[Column(DbType="INT")]
-		public int Status { get; set; }
+		public int? Status { get; set; }
 	}
 }
