@@ -1,3 +1,5 @@
+using System.Net;
+using System.Text;
 using System.Text.Json;
 using Xunit;
 
@@ -94,24 +96,47 @@ public class SyncTests(Sites sites)
         Assert.Equal(name, Row(await Sites.GetJson(sites.Web, "/api/Districts"), "DistrictID", id).GetProperty("DistrictName").GetString());
     }
 
-    [Fact]
-    public async Task SiteChecksAUsersPassword()
+    /// <summary>POSTs JSON as the caller, whose cookies keep its session; returns the status and the answer.</summary>
+    private static async Task<(HttpStatusCode Status, string Body)> Post(HttpClient caller, Site site, string path, object body)
     {
-        string user = await sites.NewUser();
-        Assert.True((await Sites.PostJson(sites.Web, "/api/UserAuthentication", new { UserName = user, Password = "secret" })).GetBoolean());
-        Assert.False((await Sites.PostJson(sites.Web, "/api/UserAuthentication", new { UserName = user, Password = "wrong" })).GetBoolean());
+        var answer = await caller.PostAsync(site.BaseUrl + path, new StringContent(JsonSerializer.Serialize(body), Encoding.UTF8, "application/json"));
+        return (answer.StatusCode, await answer.Content.ReadAsStringAsync());
     }
 
     [Fact]
-    public async Task UpdateSyncStatusRunsTheStatementAndCountsItsRows()
+    public async Task SiteChecksAUsersPasswordAndKeepsTheLoginToItsCaller()
     {
-        string prefix = Unique("district");
-        foreach (string suffix in new[] { "a", "b" })
-            await Sites.PostJson(sites.Web, "/api/Districts", new { DistrictName = prefix + suffix });
-        var answer = await Sites.PostJson(sites.Web, "/api/UpdateSyncStatus", new { Sql = $"UPDATE tbl_districts SET DistrictName = DistrictName || '!' WHERE DistrictName LIKE '{prefix}%'" });
-        Assert.Equal("2", answer.GetProperty("Sql").GetString());
-        var names = (await Sites.GetJson(sites.Web, "/api/Districts")).EnumerateArray().Select(d => d.GetProperty("DistrictName").GetString()).ToList();
-        Assert.Equal(new[] { prefix + "a!", prefix + "b!" }, names.Where(n => n.StartsWith(prefix)));
+        string user = await sites.NewUser();
+        using var caller = new HttpClient();
+        Assert.Equal("false", (await Post(caller, sites.Web, "/api/UserAuthentication", new { UserName = user, Password = "wrong" })).Body);
+        Assert.Equal("true", (await Post(caller, sites.Web, "/api/UserAuthentication", new { UserName = user, Password = "secret" })).Body);
+        Assert.Equal("[\"value1\",\"value2\"]", await caller.GetStringAsync(sites.Web.BaseUrl + "/api/UserAuthentication"));
+        using var other = new HttpClient();
+        Assert.Equal("[\"Invalid UserrInformation\",\"Passwd\"]", await other.GetStringAsync(sites.Web.BaseUrl + "/api/UserAuthentication"));
+    }
+
+    [Fact]
+    public async Task UpdateSyncStatusRunsOneKeyedUpdateForALoggedInCallerOnly()
+    {
+        int id = (await Sites.PostJson(sites.Web, "/api/Districts", new { DistrictName = Unique("district") })).GetProperty("DistrictID").GetInt32();
+        string name = Unique("O'Neill");
+        var update = new { Sql = $"UPDATE tbl_districts SET DistrictName = '{name.Replace("'", "''")}' WHERE DistrictID = {id}" };
+        using var caller = new HttpClient();
+        Assert.Equal(HttpStatusCode.Unauthorized, (await Post(caller, sites.Web, "/api/UpdateSyncStatus", update)).Status);
+
+        await Post(caller, sites.Web, "/api/UserAuthentication", new { UserName = await sites.NewUser(), Password = "secret" });
+        Assert.Equal("1", JsonDocument.Parse((await Post(caller, sites.Web, "/api/UpdateSyncStatus", update)).Body).RootElement.GetProperty("Sql").GetString());
+        foreach (string other in new[] { $"DELETE FROM tbl_districts WHERE DistrictID = {id}", "UPDATE tbl_districts SET DistrictName = 'x' WHERE 1 = 1",
+            $"UPDATE tbl_districts SET DistrictName = DistrictName || '!' WHERE DistrictID = {id}" })
+            Assert.Equal(HttpStatusCode.BadRequest, (await Post(caller, sites.Web, "/api/UpdateSyncStatus", new { Sql = other })).Status);
+        Assert.Equal(name, Row(await Sites.GetJson(sites.Web, "/api/Districts"), "DistrictID", id).GetProperty("DistrictName").GetString());
+    }
+
+    [Fact]
+    public async Task AFollowUpSavedWithoutAStatusReadsBackWithoutOne()
+    {
+        int id = (await Sites.PostJson(sites.Sync, "/api/Followup", new { FollowUpDesc = Unique("followup") })).GetProperty("FollowUpID").GetInt32();
+        Assert.Equal(JsonValueKind.Null, Row(await Sites.GetJson(sites.Sync, "/api/Followup"), "FollowUpID", id).GetProperty("Status").ValueKind);
     }
 
     [Fact]

@@ -89,7 +89,7 @@ public class TrainingTests(Sites sites)
     }
 
     [Fact]
-    public async Task EmploymentByEventShowsTotalZeroForAnIdWithNoTrainees()
+    public async Task EmploymentByEventShowsTotalZeroForAnIdWithNoTraineesAndExportsNoUnknownEvent()
     {
         var browser = await sites.LoggedInAdmin();
         var page = await browser.Get("/Training/TrnReport/EmploymentByEvent.aspx");
@@ -97,6 +97,8 @@ public class TrainingTests(Sites sites)
         {
             page = await browser.Submit(page.Form().Set("txtSearchText", search), "btnSearch");
             Assert.Contains("Total: 0", Text(page));
+            page = await browser.Submit(page.Form(), "btnExportEmploymentRegular");
+            Assert.Contains("No event with this ID.", Text(page));
         }
     }
 

@@ -203,6 +203,7 @@ wsSheet1.Cells["L" + row.ToString()].Value = "M";
             // bytes, which would corrupt the file.
             Response.Clear();
             Response.BinaryWrite(ExcelPkg.GetAsByteArray());
+            ExcelPkg.Dispose();
             // This is the MIME type for an Office Open XML workbook. The attachment disposition
             // makes the browser save the file under the given name.
             Response.ContentType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";

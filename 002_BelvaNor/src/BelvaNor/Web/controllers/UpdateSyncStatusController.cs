@@ -1,3 +1,4 @@
+using System.Net;
 using System.Net.Http;
 using System.Web.Http;
 using BelvaNor.DTO;
@@ -13,7 +14,11 @@ namespace BelvaNor.Web.controllers
         }
         public UpdateQuery Post(UpdateQuery query)
         {
+            if (!UserValid.ValidUser)
+                throw new HttpResponseException(HttpStatusCode.Unauthorized);
             int result = BelvaNorProfileBO.UpdateQuery(query.Sql);
+            if (result < 0)
+                throw new HttpResponseException(HttpStatusCode.BadRequest);
             query.Sql = result.ToString();
             return query;
         }

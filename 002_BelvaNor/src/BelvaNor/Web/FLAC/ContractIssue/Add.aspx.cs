@@ -18,6 +18,12 @@ namespace BelvaNor.Web.FLAC.ContractIssue
             {
                 LoadOptions();
             }
+            // List item attributes are not kept in view state, so on a postback the regions that
+            // don't apply to the chosen ethnicity are hidden again.
+            else
+            {
+                LoadValidRegions(Convert.ToInt32(ddlEthnicity.SelectedValue));
+            }
         }
 
         /// <summary>
@@ -92,8 +98,8 @@ namespace BelvaNor.Web.FLAC.ContractIssue
             dto.ContactNumber = txtContactNumber.Text;
             dto.DistrictID = Convert.ToInt32(ddlDistrict.SelectedValue);
             // ddlVDC is only filled after a district change. If no district was ever chosen, its
-            // SelectedValue may be empty.
-            dto.VDCID = Convert.ToInt32(ddlVDC.SelectedValue);
+            // SelectedValue is empty and no VDC (0) is stored.
+            dto.VDCID = string.IsNullOrEmpty(ddlVDC.SelectedValue) ? 0 : Convert.ToInt32(ddlVDC.SelectedValue);
             dto.Ward = txtWardNo.Text;
             dto.PassportNumber = txtPassportNumber.Text;
             dto.CitizenshipNumber = txtCitizenshipNumber.Text;

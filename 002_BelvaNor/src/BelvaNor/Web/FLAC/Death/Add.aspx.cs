@@ -24,6 +24,12 @@ namespace BelvaNor.Web.FLAC.Death
             {
                 LoadOptions();
             }
+            // List item attributes are not kept in view state, so on a postback the regions that
+            // don't apply to the chosen ethnicity are hidden again.
+            else
+            {
+                LoadValidRegions(Convert.ToInt32(ddlEthnicity.SelectedValue));
+            }
         }
 
         /// <summary>
@@ -180,9 +186,9 @@ namespace BelvaNor.Web.FLAC.Death
             profiles.Address = txtAddress.Text;
             profiles.ContactNumber = txtContactNumber.Text;
             profiles.DistrictID = Convert.ToInt32(ddlDistrict.SelectedValue);
-            // Throws if no district was chosen, because the VDC list is then never bound and has
-            // no selected value.
-            profiles.VDCID = Convert.ToInt32(ddlVDC.SelectedValue);
+            // If no district was chosen, the VDC list is never bound and has no selected value, so
+            // no VDC (0) is stored.
+            profiles.VDCID = string.IsNullOrEmpty(ddlVDC.SelectedValue) ? 0 : Convert.ToInt32(ddlVDC.SelectedValue);
             profiles.Ward = txtWardNo.Text;
             profiles.PassportNumber = txtPassportNumber.Text;
             profiles.PassportIssueDate = txtPassportIssueDate.Text;

@@ -118,7 +118,7 @@ namespace BelvaNor.Web.FLAC.FLAPS
                 FullName = txtFullName.Text,
                 Gender = ddlGender.SelectedValue,
                 DistrictID = Convert.ToInt32(ddlDistrict.SelectedValue),
-                VDCID = Convert.ToInt32(ddlVDC.SelectedValue),
+                VDCID = string.IsNullOrEmpty(ddlVDC.SelectedValue) ? 0 : Convert.ToInt32(ddlVDC.SelectedValue),
                 Ward = txtWardNo.Text,
                 Tole = txtTole.Text,
                 ContactNumber1 = txtContactNumber1.Text,
@@ -146,7 +146,7 @@ namespace BelvaNor.Web.FLAC.FLAPS
                 Gender = ddlGenderVictim.SelectedValue,
 
                 DistrictID = Convert.ToInt32(ddlDistrictVictim.SelectedValue),
-                VDCID = Convert.ToInt32(ddlVDCVictim.SelectedValue),
+                VDCID = string.IsNullOrEmpty(ddlVDCVictim.SelectedValue) ? 0 : Convert.ToInt32(ddlVDCVictim.SelectedValue),
                 Ward = txtWardVictim.Text,
                 Tole = txtToleVictim.Text,
                 ContactNumber1 = txtContactNumberVictim1.Text,

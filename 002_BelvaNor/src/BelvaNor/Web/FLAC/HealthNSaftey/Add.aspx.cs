@@ -19,6 +19,12 @@ namespace BelvaNor.Web.FLAC.HealthNSaftey
             {
                 LoadOptions();
             }
+            // List item attributes are not kept in view state, so on a postback the regions that
+            // don't apply to the chosen ethnicity are hidden again.
+            else
+            {
+                LoadValidRegions(Convert.ToInt32(ddlEthnicity.SelectedValue));
+            }
         }
 
         /// <summary>
@@ -113,9 +119,9 @@ namespace BelvaNor.Web.FLAC.HealthNSaftey
             FLACProfile.ContactNumber = txtContactNumber.Text;
             FLACProfile.DistrictID = Convert.ToInt32(ddlDistrict.SelectedValue);
             // ddlVDC is filled only by ddlDistrict_SelectedIndexChanged, never by LoadOptions. If
-            // that handler has not run, the list has no items, SelectedValue is empty and
-            // Convert.ToInt32 throws.
-            FLACProfile.VDCID = Convert.ToInt32(ddlVDC.SelectedValue);
+            // that handler has not run, the list has no items, SelectedValue is empty and no VDC
+            // (0) is stored.
+            FLACProfile.VDCID = string.IsNullOrEmpty(ddlVDC.SelectedValue) ? 0 : Convert.ToInt32(ddlVDC.SelectedValue);
             FLACProfile.Ward = txtWardNo.Text;
             FLACProfile.PassportNumber = txtPassportNumber.Text;
             FLACProfile.PassportIssueDate = txtPassportIssueDate.Text;

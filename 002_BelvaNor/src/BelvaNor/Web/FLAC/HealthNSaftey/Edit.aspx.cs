@@ -31,6 +31,12 @@ namespace BelvaNor.Web.FLAC.HealthNSaftey
                     LoadFLACStepsTaken(FLACProfileID);
                 }
             }
+            // List item attributes are not kept in view state, so on a postback the regions that
+            // don't apply to the chosen ethnicity are hidden again.
+            else
+            {
+                LoadValidRegions(Convert.ToInt32(this.ddlEthnicity.SelectedValue));
+            }
         }
 
 

@@ -22,6 +22,12 @@ namespace BelvaNor.Web.FLAC.Jailed
             {
                 LoadOptions();
             }
+            // List item attributes are not kept in view state, so on a postback the regions that
+            // don't apply to the chosen ethnicity are hidden again.
+            else
+            {
+                LoadValidRegions(Convert.ToInt32(ddlEthnicity.SelectedValue));
+            }
         }
         /// <summary>
         /// Each drop-down is bound with an ID as its value and a name or description as its text.
@@ -161,7 +167,7 @@ namespace BelvaNor.Web.FLAC.Jailed
             flacProfile.Address = txtAddress.Text;
             flacProfile.ContactNumber = txtContactNumber.Text;
             flacProfile.DistrictID = Convert.ToInt32(ddlDistrict.SelectedValue);
-            flacProfile.VDCID = Convert.ToInt32(ddlVDC.SelectedValue);
+            flacProfile.VDCID = string.IsNullOrEmpty(ddlVDC.SelectedValue) ? 0 : Convert.ToInt32(ddlVDC.SelectedValue);
             flacProfile.Ward = txtWardNo.Text;
             flacProfile.PassportNumber = txtPassportNumber.Text;
             flacProfile.CitizenshipNumber = txtCitizenshipNumber.Text;

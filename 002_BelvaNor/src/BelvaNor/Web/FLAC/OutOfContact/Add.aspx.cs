@@ -24,6 +24,12 @@ namespace BelvaNor.Web.FLAC.OutOfContact
             {
                 LoadOptions();
             }
+            // List item attributes are not kept in view state, so on a postback the regions that
+            // don't apply to the chosen ethnicity are hidden again.
+            else
+            {
+                LoadValidRegions(Convert.ToInt32(ddlEthnicity.SelectedValue));
+            }
         }
 
         protected void LoadOptions()
@@ -190,9 +196,9 @@ namespace BelvaNor.Web.FLAC.OutOfContact
             flacProfile.Address = txtAddress.Text;
             flacProfile.ContactNumber = txtContactNumber.Text;
             flacProfile.DistrictID = Convert.ToInt32(ddlDistrict.SelectedValue);
-            // This list is filled only after a district change, so before then it may have no
-            // selected value to convert.
-            flacProfile.VDCID = Convert.ToInt32(ddlVDC.SelectedValue);
+            // This list is filled only after a district change; before then it has no selected
+            // value and no VDC (0) is stored.
+            flacProfile.VDCID = string.IsNullOrEmpty(ddlVDC.SelectedValue) ? 0 : Convert.ToInt32(ddlVDC.SelectedValue);
             flacProfile.Ward = txtWardNo.Text;
             flacProfile.PassportNumber = txtPassportNumber.Text;
             flacProfile.MaritalStatusID = Convert.ToInt32(ddlMaritalStatus.SelectedValue);

@@ -27,6 +27,12 @@ namespace BelvaNor.Web.FLAC.OutOfContact
                     LoadFLACStepsTaken(flacProfileID);
                 }
             }
+            // List item attributes are not kept in view state, so on a postback the regions that
+            // don't apply to the chosen ethnicity are hidden again.
+            else
+            {
+                LoadValidRegions(Convert.ToInt32(ddlEthnicity.SelectedValue));
+            }
         }
 
         protected void LoadOptions()

@@ -18,6 +18,12 @@ namespace BelvaNor.Web.FLAC.ShelterWithProblems
             {
                 LoadOptions();
             }
+            // List item attributes are not kept in view state, so on a postback the regions that
+            // don't apply to the chosen ethnicity are hidden again.
+            else
+            {
+                LoadValidRegions(Convert.ToInt32(this.ddlEthnicity.SelectedValue));
+            }
         }
         protected void LoadOptions()
         {
@@ -138,9 +144,10 @@ namespace BelvaNor.Web.FLAC.ShelterWithProblems
             flacShelterProfile.FirstName = this.txtFirstName.Text;
             // These Convert.ToInt32 calls throw FormatException if the selected value is not
             // numeric. Convert.ToInt32 on an empty string throws rather than returning 0, so these
-            // dropdowns need a numeric value before saving.
+            // dropdowns need a numeric value before saving. The VDC list is filled only after a
+            // district change; while it is empty no VDC (0) is stored.
             flacShelterProfile.DistrictID = Convert.ToInt32(this.ddlDistrict.SelectedValue);
-            flacShelterProfile.VDCID = Convert.ToInt32(this.ddlVDC.SelectedValue);
+            flacShelterProfile.VDCID = string.IsNullOrEmpty(this.ddlVDC.SelectedValue) ? 0 : Convert.ToInt32(this.ddlVDC.SelectedValue);
             flacShelterProfile.Ward = this.txtWardNo.Text;
             flacShelterProfile.PhoneNumber = this.txtPhoneNumber.Text;
             flacShelterProfile.PassportNumber = this.txtPassportNumber.Text;

@@ -50,6 +50,12 @@ namespace BelvaNor.Web.FLAC.ShelterWithProblems
                 // their items across postbacks.
                 LoadOptions();
             }
+            // List item attributes are not kept in view state, so on a postback the regions that
+            // don't apply to the chosen ethnicity are hidden again.
+            else
+            {
+                LoadValidRegions(Convert.ToInt32(ddlEthnicity.SelectedValue));
+            }
         }
 
         /// <summary>

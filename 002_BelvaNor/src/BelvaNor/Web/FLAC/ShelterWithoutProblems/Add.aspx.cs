@@ -29,6 +29,12 @@ namespace BelvaNor.Web.FLAC.ShelterWithoutProblems
             {
                 LoadOptions();
             }
+            // List item attributes are not kept in view state, so on a postback the regions that
+            // don't apply to the chosen ethnicity are hidden again.
+            else
+            {
+                LoadValidRegions(Convert.ToInt32(ddlEthnicity.SelectedValue));
+            }
         }
 
         protected void LoadOptions()
@@ -154,9 +160,11 @@ namespace BelvaNor.Web.FLAC.ShelterWithoutProblems
             entity.FamilyName = txtFamilyName.Text;
             entity.FirstName = txtFirstName.Text;
             // Every Convert.ToInt32 on a SelectedValue throws FormatException if the selection is
-            // empty or non-numeric. The page relies on each list having a numeric value chosen.
+            // empty or non-numeric. The page relies on each list having a numeric value chosen,
+            // except the VDC list, which is filled only after a district change: while it is
+            // empty no VDC (0) is stored.
             entity.DistrictID = Convert.ToInt32(ddlDistrict.SelectedValue);
-            entity.VDCID = Convert.ToInt32(ddlVDC.SelectedValue);
+            entity.VDCID = string.IsNullOrEmpty(ddlVDC.SelectedValue) ? 0 : Convert.ToInt32(ddlVDC.SelectedValue);
             entity.Ward = txtWardNo.Text;
             entity.PhoneNumber = txtPhoneNumber.Text;
             entity.PassportNumber = txtPassportNumber.Text;

@@ -126,6 +126,13 @@ namespace BelvaNor.Web.Training.TrnReport
 
             //Event Information 
             var dvList = TRNTrainingEventBO.GetEventDetailByEventID(txtSearchText.Text);
+            // An empty or unknown event ID has no event row to export.
+            if (dvList.Count == 0)
+            {
+                pck.Dispose();
+                lblNoOfRecords.Text = "No event with this ID.";
+                return;
+            }
             int j = 7;
             int indexStart = 7;
             //Name of T&E
@@ -151,8 +158,7 @@ namespace BelvaNor.Web.Training.TrnReport
             ws.Cells["A" + j + ":B" + j].Merge = true;
             ws.Cells["A" + j + ":B" + j].Style.Font.Bold = true;
 
-            // GetEventDetailByEventID must return at least one row. Otherwise indexing Rows[0]
-            // throws before any file is sent.
+            // GetEventDetailByEventID returned a row (checked above).
             ws.Cells["C" + j].Value = dvList.Table.Rows[0]["TrainingAgency"].ToString();
             ws.Cells["C" + j + ":F" + j].Merge = true;
 
@@ -499,6 +505,7 @@ namespace BelvaNor.Web.Training.TrnReport
             // nothing after it runs.
             Response.Clear();
             Response.BinaryWrite(pck.GetAsByteArray());
+            pck.Dispose();
             Response.ContentType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";
             // The download name is fixed and does not include the event ID.
             Response.AddHeader("content-disposition", "attachment;  filename=Employment-By-Event-Report.xlsx");
