@@ -16,7 +16,7 @@ public class CaseFormTests(Sites sites)
     };
 
     /// <summary>The region values the page offers (those not marked hidden).</summary>
-    private static IEnumerable<string> VisibleRegions(Page page) =>
+    internal static IEnumerable<string> VisibleRegions(Page page) =>
         Regex.Matches(page.Html, @"(<span hidden=""hidden"">)?<input [^>]*rbValidRegions[^>]*value=""(\d+)""")
             .Where(m => !m.Groups[1].Success).Select(m => m.Groups[2].Value);
 

@@ -73,8 +73,7 @@ public class HealthAndSafetyTests(Sites sites)
             {
                 // The district's VDCs only, and only the ethnicity's regions left visible.
                 Assert.Equal(new[] { "0", "3", "4" }, f.Page.Options("ddlVDC"));
-                var regions = Regex.Matches(f.Page.Html, @"(<span hidden=""hidden"">)?<input [^>]*rbValidRegions[^>]*value=""(\d+)""");
-                Assert.Equal(new[] { "4", "5" }, regions.Where(m => !m.Groups[1].Success).Select(m => m.Groups[2].Value));
+                Assert.Equal(new[] { "4", "5" }, CaseFormTests.VisibleRegions(f.Page));
                 fill(f);
             }), "health-and-safety", "HealthNSaftey", number, values,
             new[] { "rbInsuranceNotAvailable", "rbWEOutdoor", "rbContractSignedNepalYes" },
