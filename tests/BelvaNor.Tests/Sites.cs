@@ -94,9 +94,16 @@ public sealed class Sites : IDisposable
     public static async Task<JsonElement> PostJson(Site site, string path, object body)
     {
         using var client = new HttpClient();
-        var answer = await client.PostAsync(site.BaseUrl + path, new StringContent(JsonSerializer.Serialize(body), System.Text.Encoding.UTF8, "application/json"));
-        Assert.Equal(HttpStatusCode.OK, answer.StatusCode);
-        return JsonDocument.Parse(await answer.Content.ReadAsStringAsync()).RootElement;
+        var (status, answer) = await Post(client, site, path, body);
+        Assert.Equal(HttpStatusCode.OK, status);
+        return JsonDocument.Parse(answer).RootElement;
+    }
+
+    /// <summary>POSTs JSON as the caller, whose cookies keep its session; returns the status and the answer.</summary>
+    public static async Task<(HttpStatusCode Status, string Body)> Post(HttpClient caller, Site site, string path, object body)
+    {
+        var answer = await caller.PostAsync(site.BaseUrl + path, new StringContent(JsonSerializer.Serialize(body), System.Text.Encoding.UTF8, "application/json"));
+        return (answer.StatusCode, await answer.Content.ReadAsStringAsync());
     }
 
     public static async Task<JsonElement> GetJson(Site site, string path)

@@ -1,5 +1,4 @@
 using System.Net;
-using System.Text;
 using System.Text.Json;
 using Xunit;
 
@@ -96,20 +95,13 @@ public class SyncTests(Sites sites)
         Assert.Equal(name, Row(await Sites.GetJson(sites.Web, "/api/Districts"), "DistrictID", id).GetProperty("DistrictName").GetString());
     }
 
-    /// <summary>POSTs JSON as the caller, whose cookies keep its session; returns the status and the answer.</summary>
-    private static async Task<(HttpStatusCode Status, string Body)> Post(HttpClient caller, Site site, string path, object body)
-    {
-        var answer = await caller.PostAsync(site.BaseUrl + path, new StringContent(JsonSerializer.Serialize(body), Encoding.UTF8, "application/json"));
-        return (answer.StatusCode, await answer.Content.ReadAsStringAsync());
-    }
-
     [Fact]
     public async Task SiteChecksAUsersPasswordAndKeepsTheLoginToItsCaller()
     {
         string user = await sites.NewUser();
         using var caller = new HttpClient();
-        Assert.Equal("false", (await Post(caller, sites.Web, "/api/UserAuthentication", new { UserName = user, Password = "wrong" })).Body);
-        Assert.Equal("true", (await Post(caller, sites.Web, "/api/UserAuthentication", new { UserName = user, Password = "secret" })).Body);
+        Assert.Equal("false", (await Sites.Post(caller, sites.Web, "/api/UserAuthentication", new { UserName = user, Password = "wrong" })).Body);
+        Assert.Equal("true", (await Sites.Post(caller, sites.Web, "/api/UserAuthentication", new { UserName = user, Password = "secret" })).Body);
         Assert.Equal("[\"value1\",\"value2\"]", await caller.GetStringAsync(sites.Web.BaseUrl + "/api/UserAuthentication"));
         using var other = new HttpClient();
         Assert.Equal("[\"Invalid UserrInformation\",\"Passwd\"]", await other.GetStringAsync(sites.Web.BaseUrl + "/api/UserAuthentication"));
@@ -122,13 +114,13 @@ public class SyncTests(Sites sites)
         string name = Unique("O'Neill");
         var update = new { Sql = $"UPDATE tbl_districts SET DistrictName = '{name.Replace("'", "''")}' WHERE DistrictID = {id}" };
         using var caller = new HttpClient();
-        Assert.Equal(HttpStatusCode.Unauthorized, (await Post(caller, sites.Web, "/api/UpdateSyncStatus", update)).Status);
+        Assert.Equal(HttpStatusCode.Unauthorized, (await Sites.Post(caller, sites.Web, "/api/UpdateSyncStatus", update)).Status);
 
-        await Post(caller, sites.Web, "/api/UserAuthentication", new { UserName = await sites.NewUser(), Password = "secret" });
-        Assert.Equal("1", JsonDocument.Parse((await Post(caller, sites.Web, "/api/UpdateSyncStatus", update)).Body).RootElement.GetProperty("Sql").GetString());
+        await Sites.Post(caller, sites.Web, "/api/UserAuthentication", new { UserName = await sites.NewUser(), Password = "secret" });
+        Assert.Equal("1", JsonDocument.Parse((await Sites.Post(caller, sites.Web, "/api/UpdateSyncStatus", update)).Body).RootElement.GetProperty("Sql").GetString());
         foreach (string other in new[] { $"DELETE FROM tbl_districts WHERE DistrictID = {id}", "UPDATE tbl_districts SET DistrictName = 'x' WHERE 1 = 1",
             $"UPDATE tbl_districts SET DistrictName = DistrictName || '!' WHERE DistrictID = {id}" })
-            Assert.Equal(HttpStatusCode.BadRequest, (await Post(caller, sites.Web, "/api/UpdateSyncStatus", new { Sql = other })).Status);
+            Assert.Equal(HttpStatusCode.BadRequest, (await Sites.Post(caller, sites.Web, "/api/UpdateSyncStatus", new { Sql = other })).Status);
         Assert.Equal(name, Row(await Sites.GetJson(sites.Web, "/api/Districts"), "DistrictID", id).GetProperty("DistrictName").GetString());
     }
 
